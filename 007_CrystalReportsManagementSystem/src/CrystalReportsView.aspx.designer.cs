@@ -1,0 +1,7 @@
+namespace CrystalReportsManagementSystem
+{
+    public partial class CrystalReportsView
+    {
+        protected global::CrystalDecisions.Web.CrystalReportViewer CrystalReportViewer1;
+    }
+}

@@ -1,0 +1,16 @@
+using BusinessPlatform.Data.NOP;
+
+namespace IxdeLin
+{
+    class CompanyList
+    {
+
+
+        public CompanyList()
+        { 
+        
+        }
+
+        
+    }
+}

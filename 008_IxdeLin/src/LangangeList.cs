@@ -1,0 +1,6 @@
+namespace IxdeLin
+{
+    class LangangeList
+    {
+    }
+}

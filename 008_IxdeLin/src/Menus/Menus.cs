@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using SyriRenModels.Models.Menus;
+
+namespace IxdeLin.Menus
+{
+    public class Menus : List<IMenu>, IMenus
+    {
+        /// <summary>
+        /// Creates a Menu, appends it to this list and returns that same instance.
+        /// </summary>
+        public IMenu New()
+        {
+            IMenu menu = new Menu() as IMenu;
+            this.Add(menu);
+            return menu;
+        }
+    }
+}
