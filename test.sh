@@ -5,4 +5,6 @@ set -e
 cd "$(dirname "$0")"
 dotnet build BackEnd.sln
 bash stubs/SqlServer/start.sh
-MONO_IOMAP=all dotnet test BackEnd.sln --no-build
+# BindingTest, ListBindingTest and WinFormSalesOrderTest show a window and wait for it to close: see README.
+MONO_IOMAP=all dotnet test BackEnd.sln --no-build \
+    --filter "Name!=BindingTest&Name!=ListBindingTest&Name!=WinFormSalesOrderTest"

@@ -5,7 +5,6 @@ using BusinessPlatform.Core.EntityParser;
 using BusinessPlatform.Test.SalesOrder;
 using BusinessPlatform.Core.Result;
 using BusinessPlatform.Core.Criteria;
-using BusinessPlatform.Core.InParBaseClass;
 using BusinessPlatform.Test.Binding;
 using System.Windows.Forms;
 using System.Threading;
@@ -50,7 +49,7 @@ namespace BusinessPlatform.Test
 			SalesOrder.CardName = "示例科技（中国）有限公司";
 			SalesOrder.DocDate = DateTime.Now;
 			SalesOrder.ObjectType = "SalesOrder";
-			SalesOrder.IsPartDelivery = Data.Enumerator.BOYesOrNo.tNO;
+			SalesOrder.IsPartDelivery = Data.Enumerator.BOYesOrNo.No;
 			// Remarks records which worker thread created the order; when this test runs directly
 			// the thread has no name, so the value is null.
 			SalesOrder.Remarks = Thread.CurrentThread.Name;
@@ -123,7 +122,7 @@ namespace BusinessPlatform.Test
 			ICriteria Criteria = new Criteria();
 			ICondition Con = Criteria.Conditions.New();
 			Con.FieldName = "DocEntry";
-			Con.Operation = "=";
+			Con.Operation = EnumOperateSymbol.EQUAL;
 			// Update, delete and binding tests all select the order with DocEntry 1, so they
 			// depend on that row existing.
 			Con.ConditionValue = "1";
@@ -143,7 +142,7 @@ namespace BusinessPlatform.Test
 			ICriteria Criteria = new Criteria();
 			ICondition Con = Criteria.Conditions.New();
 			Con.FieldName = "DocEntry";
-			Con.Operation = "=";
+			Con.Operation = EnumOperateSymbol.EQUAL;
 			Con.ConditionValue = "1";
 
 			EntityParser EP = new EntityParser();
@@ -182,7 +181,7 @@ namespace BusinessPlatform.Test
 			ICriteria Criteria = new Criteria();
 			ICondition Con = Criteria.Conditions.New();
 			Con.FieldName = "DocEntry";
-			Con.Operation = "=";
+			Con.Operation = EnumOperateSymbol.EQUAL;
 			Con.ConditionValue = "1";
 
 			EntityParser EP = new EntityParser();
@@ -222,7 +221,7 @@ namespace BusinessPlatform.Test
 			ICondition Condition = Criteria.Conditions.New();
 
 			Condition.FieldName = "DocEntry";
-			Condition.Operation = "=";
+			Condition.Operation = EnumOperateSymbol.EQUAL;
 			Condition.ConditionValue = "1";
 
 			EntityParser EP = new EntityParser();
@@ -256,7 +255,7 @@ namespace BusinessPlatform.Test
 			ICondition Condition = Criteria.Conditions.New();
 
 			Condition.FieldName = "DocEntry";
-			Condition.Operation = ">";
+			Condition.Operation = EnumOperateSymbol.GRATER_THAN;
 			// DocEntry greater than 0 selects every order, and the whole list is bound to the
 			// form.
 			Condition.ConditionValue = "0";
@@ -310,7 +309,7 @@ namespace BusinessPlatform.Test
 			ICondition Condition = Criteria.Conditions.New();
 
 			Condition.FieldName = "DocEntry";
-			Condition.Operation = "=";
+			Condition.Operation = EnumOperateSymbol.EQUAL;
 			Condition.ConditionValue = "1";
 
 			EntityParser EP = new EntityParser();

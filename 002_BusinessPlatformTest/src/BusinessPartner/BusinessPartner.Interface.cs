@@ -1,6 +1,6 @@
 using System;
 using BusinessPlatform.Core.BusinessObject;
-using BusinessPlatform.Data.Enumerator;
+using static BusinessPlatform.Data.Enumerator;
 
 namespace BusinessPlatform.Test.BusinessPartner
 {

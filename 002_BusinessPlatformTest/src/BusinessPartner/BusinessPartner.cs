@@ -2,14 +2,14 @@ using System;
 using BusinessPlatform.Core.BusinessObject;
 using BusinessPlatform.Core.BusinessObject.Mapping;
 using BusinessPlatform.Core.BusinesObjectType;
-using BusinessPlatform.Data.Enumerator;
+using static BusinessPlatform.Data.Enumerator;
 
 namespace BusinessPlatform.Test.BusinessPartner
 {
     /// <summary>
     /// 商业伙伴
     /// </summary>
-    public class BusinessPartner : BusinessObjectBase, IBusinessPartner
+    public class BusinessPartner : BusinessObjectBase, IBusinessPartner, IMasterData
     {
         /// <summary>
         /// 对应数据库表

@@ -1,7 +1,7 @@
 using System;
 using BusinessPlatform.Core.BusinessObject;
 using BusinessPlatform.Core.BusinessObject.Mapping;
-using BusinessPlatform.Data.Enumerator;
+using static BusinessPlatform.Data.Enumerator;
 
 namespace BusinessPlatform.Test.BusinessPartner
 {

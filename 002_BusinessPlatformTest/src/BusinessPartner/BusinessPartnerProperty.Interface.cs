@@ -6,7 +6,7 @@ namespace BusinessPlatform.Test.BusinessPartner
     /// <summary>
     /// 接口：业务伙伴属性
     /// </summary>
-    public interface IBusinessPartnerProperty : IBusinessObjectBase, IBusinessObjectStatus, IMasterDataLine, IDataStructure
+    public partial interface IBusinessPartnerProperty : IBusinessObjectBase, IBusinessObjectStatus, IMasterDataLine, IDataStructure
     {
         /// <summary>
         /// 业务伙伴代码

@@ -7,7 +7,7 @@ namespace BusinessPlatform.Test.BusinessPartner
     /// Property row of a business partner, linked by BusinessPartnerCode and numbered by LineNumber
     /// within that partner.
     /// </summary>
-    public interface IBusinessPartnerProperty : IBusinessObjectBase, IBusinessObjectStatus
+    public partial interface IBusinessPartnerProperty : IBusinessObjectBase, IBusinessObjectStatus
     {
         #region properties
 
@@ -29,12 +29,6 @@ namespace BusinessPlatform.Test.BusinessPartner
         DateTime UpdateDate { get; set; }
 
         string Remarks { get; set; }
-
-        string BusinessPartnerCode { get; set; }
-
-        string PropertyCode { get; set; }
-
-        string PropertyName { get; set; }
 
 
         #endregion

@@ -2,14 +2,14 @@ using System;
 using BusinessPlatform.Core.BusinessObject;
 using BusinessPlatform.Core.BusinessObject.Mapping;
 using BusinessPlatform.Core.BusinesObjectType;
-using BusinessPlatform.Data.Enumerator;
+using static BusinessPlatform.Data.Enumerator;
 
 namespace BusinessPlatform.Test.SalesOrder
 {
     /// <summary>
     /// 单据实现
     /// </summary>
-    public class SalesOrder : BusinessObjectBase, ISalesOrder
+    public class SalesOrder : BusinessObjectBase, ISalesOrder, IDocument
     {
         /// <summary>
         /// 对应数据库表

@@ -2,14 +2,14 @@ using System;
 using BusinessPlatform.Core.BusinessObject;
 using BusinessPlatform.Core.BusinessObject.Mapping;
 using BusinessPlatform.Core.BusinesObjectType;
-using BusinessPlatform.Data.Enumerator;
+using static BusinessPlatform.Data.Enumerator;
 
 namespace BusinessPlatform.Test.SalesOrder
 {
     /// <summary>
     /// 行实现类
     /// </summary>
-    public class SalesOrderLine : BusinessObjectBase, ISalesOrderLine
+    public class SalesOrderLine : BusinessObjectBase, ISalesOrderLine, IDocumentLine
     {
         /// <summary>
         /// 对应数据库表

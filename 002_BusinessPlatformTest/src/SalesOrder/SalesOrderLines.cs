@@ -1,7 +1,7 @@
 using BusinessPlatform.Core.BusinessObject;
 using BusinessPlatform.Core.BusinessObject.Mapping;
 using BusinessPlatform.Core.BusinesObjectType;
-using BusinessPlatform.Data.Enumerator;
+using static BusinessPlatform.Data.Enumerator;
 
 namespace BusinessPlatform.Test.SalesOrder
 {

@@ -2,14 +2,14 @@ using System;
 using BusinessPlatform.Core.BusinessObject;
 using BusinessPlatform.Core.BusinessObject.Mapping;
 using BusinessPlatform.Core.BusinesObjectType;
-using BusinessPlatform.Data.Enumerator;
+using static BusinessPlatform.Data.Enumerator;
 
 namespace BusinessPlatform.Test.Users
 {
     /// <summary>
     /// 用户
     /// </summary>
-    public class Users : BusinessObjectBase, IUsers
+    public class Users : BusinessObjectBase, IUsers, IMasterData
     {
         /// <summary>
         /// 对应数据库表

@@ -1,6 +1,7 @@
 using BusinessPlatform.Common;
 using BusinessPlatform.Data;
 using System;
+using EnumBusinessObjectType = BusinessPlatform.Data.BusinessObjectType;
 
 namespace BusinessPlatform.Core.BusinesObjectType
 {

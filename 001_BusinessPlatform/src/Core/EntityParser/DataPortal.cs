@@ -88,15 +88,15 @@ namespace BusinessPlatform.Core.EntityParser
                     // Each value is bound as a parameter named after its field, so two conditions
                     // on one field share one name.
                     conditionstr = conditionstr + con.FieldName + strOperator;
+                    for (int i = 1; i <= con.BracketCloseNum; i++)
+                    {
+                        conditionstr += ")";
+                    }
                     // The relationship is left off only after the last condition, e.g. with 2
                     // conditions, "A = @A AND B = @B".
                     if (conditonNumber != cri.Conditions.Count)
                     {
                         conditionstr += " " + con.Relationship + " ";
-                    }
-                    for (int i = 1; i <= con.BracketCloseNum; i++)
-                    {
-                        conditionstr += ")";
                     }
                     conditonNumber++;
                 }

@@ -189,17 +189,9 @@ namespace BusinessPlatform.Core.BusinessObject.Properties
         public void SetPropertyValue(IPropertyInfo iPropertyInfo, object value)
         {
             IPropertyInfo info = this[iPropertyInfo.PropertyName];
-            Type t = iPropertyInfo.PropertyType;
-            if (t.IsEnum)
-            {
-                // Lookup uses the given info's PropertyName. A null value for an enum property
-                // throws here.
-                info.PropertyValue = ConvertEx.GetEnum(t, value.ToString());
-            }
-            else
-            {
-                info.PropertyValue = value;
-            }
+            // Kept as read: an enum property keeps its stored code (such as "N"), the form that
+            // SetPropertyValue<T> stores and GetPropertyValue<T> reads; a null stays null.
+            info.PropertyValue = value;
         }
     }
 }

@@ -1,4 +1,4 @@
-namespace Database
+namespace BusinessPlatform.Core.Database
 {
     /// <summary>
     /// 数据库提供程序

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 
-namespace Database
+namespace BusinessPlatform.Core.Database
 {
     /// <summary>
     /// 数据库接口,所有数据库操作类D都必须继承
@@ -33,7 +33,7 @@ namespace Database
        /// 结束事务,如果TransOpt参数为Commit,则提交事务,否则回滚事务
        /// </summary>
        /// <param name="TransOpt"></param>
-       void EndTranscation(TransactionOptions TransOpt);
+       void EndTranscation(TransactionOptions TransOpt = TransactionOptions.Commit);
 
         /// <summary>
         /// 给事务添加参数

@@ -1,4 +1,4 @@
-namespace Database
+namespace BusinessPlatform.Core.Database
 {
     /// <summary>
     /// 事务选项

@@ -1,4 +1,4 @@
-namespace Database
+namespace BusinessPlatform.Core.Database
 {
     class SqlDatabase : Database
     {
