@@ -162,9 +162,9 @@ namespace Log
                         myQueue.Name = myQueue.Name + "_Out";
                     }
                 }
-            }
 
-            StartLogWriteThread();
+                StartLogWriteThread();
+            }
         }
 
         private static void StartLogWriteThread()
@@ -205,14 +205,16 @@ namespace Log
                             MyQueues.Remove(item);
                         }
                     }
-                }
 
-                // Open queues keep Count above zero, so the loop keeps polling until they are
-                // closed and written.
-                if (MyQueues.Count <= 0)
-                {
-                    WriterFlag = false;
-                    LogWriteThread.Abort();
+                    // Open queues keep Count above zero, so the loop keeps polling until they are
+                    // closed and written. The writer stops under the lock that MessageReceiver
+                    // takes, so a message queued after this finds no writer and starts a new one.
+                    if (MyQueues.Count <= 0)
+                    {
+                        WriterFlag = false;
+                        _LogWriteThread = null;
+                        return;
+                    }
                 }
             }
         }
