@@ -5,6 +5,7 @@ using System.IO;
 
 using BusinessPlatformTool.BusinessObjectStructure;
 using BusinessPlatform.Common;
+using BusinessPlatformTool.Extensions;
 
 
 

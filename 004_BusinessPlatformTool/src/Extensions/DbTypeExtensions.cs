@@ -1,14 +1,14 @@
 using System;
 
-namespace BusinessPlatformTool
+namespace BusinessPlatformTool.Extensions
 {
     /// <summary>
     /// Maps the tool's own column types onto ADO.NET System.Data.DbType values for building data
     /// parameters.
     /// </summary>
-    class ConvertEx
+    static class DbTypeExtensions
     {
-        public static System.Data.DbType ToSystemType(Enumerator.DbType dbType)
+        public static System.Data.DbType ToSystemType(this Enumerator.DbType dbType)
         {
             // Any column type not listed below, including new enum members, falls back to
             // AnsiString, so a missing case gives a non-Unicode string parameter rather than an

@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+
+namespace BusinessPlatformTool.BusinessObjectStructure
+{
+    interface IValidValues : IList<IValidValue>
+    {
+        IValidValue New();
+        bool Contains(string name);
+    }
+}
