@@ -3,7 +3,7 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using IxdeLin.CurrentUser;
-using NewStartModels.Models.Menus;
+using SyriRenModels.Models.Menus;
 
 namespace CrystalReportsManagementSystem
 {
@@ -55,7 +55,7 @@ namespace CrystalReportsManagementSystem
         protected void Menu1_MenuItemClick(object sender, MenuEventArgs e)
         {
 
-            Response.Redirect("CrystalReportsViewer.aspx?ReportFile=" + e.Item.Text);
+            Response.Redirect("CrystalReportsView.aspx?ReportFile=" + e.Item.Text);
         }
     }
 }

@@ -1,4 +1,3 @@
-using BusinessPlatform.Data.NOP;
 
 namespace IxdeLin
 {

@@ -1,5 +1,5 @@
 -- The PostgreSQL database behind the SQL Server stand-in: the system table BusinessObject and the
--- tables that 002's sample objects map to. Run on a fresh database by start.sh.
+-- tables that 002's sample objects map to, and the report site's Menus. Run on a fresh database by start.sh.
 CREATE TABLE BusinessObject (
     ObjectCode varchar(50) NOT NULL PRIMARY KEY,
     ObjectName varchar(100),
@@ -39,3 +39,9 @@ CREATE TABLE BusinessPartnerProperties (
     PropertyName varchar(100), ObjType varchar(50), Creator integer, CreateDate timestamp,
     Updator integer, UpdateDate timestamp, Remarks varchar(254)
 );
+
+-- The report site's login (IxdeLin) and menu: a manager user and one report under a parent menu.
+CREATE TABLE Menus (MenuUID integer NOT NULL, MenuName varchar(100), ParentUID integer NOT NULL DEFAULT 0);
+INSERT INTO Users (DocEntry, UserCode, UserName, PassWord, IsSupperUser, ObjType, Activated)
+    VALUES (1, 'manager', 'Manager', 'manager', 'Y', 'Users', 'Y');
+INSERT INTO Menus (MenuUID, MenuName, ParentUID) VALUES (1, 'Reports', 0), (2, 'SalesReport', 1);

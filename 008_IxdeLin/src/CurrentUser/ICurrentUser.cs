@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
-using SyriRenModels.Models.Base;
 using SyriRenModels.Models.Authorities;
-using BusinessPlatform.Data.Enumerator;
+using static BusinessPlatform.Data.Enumerator;
 namespace IxdeLin.CurrentUser
 {
     /// <summary>

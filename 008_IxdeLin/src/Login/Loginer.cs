@@ -1,4 +1,3 @@
-using BusinessPlatform.Data.NOP;
 using SyriRenModels.Models.Authorities;
 using SyriRenModels.Models.Menus;
 
