@@ -28,12 +28,20 @@ namespace BusinessPlatform.Test
             for (int i = 1; i <= lines; i++)
             {
                 ISalesOrderLine line = order.SalesOrderLines.New();
-                line.ItemCode = "I" + i;
+                line.ItemCode = cardCode + i;
                 line.Quantity = i;
                 line.Price = 2.5m;
                 line.LineTotal = i * 2.5m;
             }
             return order;
+        }
+
+        /// <summary>
+        /// The order's own lines: DatabaseTest stores lines under fixed DocEntry values that saved orders also take.
+        /// </summary>
+        private static ISalesOrderLine[] LinesOf(ISalesOrder order)
+        {
+            return order.SalesOrderLines.Where(l => l.ItemCode != null && l.ItemCode.StartsWith(order.CardCode)).OrderBy(l => l.LineNumber).ToArray();
         }
 
         private static ISalesOrder Find(int docEntry, string cardCode)
@@ -74,7 +82,7 @@ namespace BusinessPlatform.Test
             Assert.AreEqual(-1, stored.Creator);
             Assert.AreEqual(new DateTime(2024, 3, 1), stored.DocDate);
             Assert.AreEqual(BusinessObjectStatusEnumType.OriginalMode, stored.Status);
-            ISalesOrderLine[] lines = stored.SalesOrderLines.OrderBy(l => l.LineNumber).ToArray();
+            ISalesOrderLine[] lines = LinesOf(stored);
             CollectionAssert.AreEqual(new[] { 1, 2, 3 }, lines.Select(l => l.LineNumber).ToArray());
             CollectionAssert.AreEqual(new[] { 1, 2, 3 }, lines.Select(l => l.VisilbeOrder).ToArray());
             Assert.IsTrue(lines.All(l => l.DocumentEntry == order.DocumentEntry && l.ObjectType == "SalesOrder"
@@ -92,7 +100,7 @@ namespace BusinessPlatform.Test
 
             ISalesOrder stored = Find(order.DocumentEntry, card);
             stored.Remarks = "changed";
-            ISalesOrderLine[] lines = stored.SalesOrderLines.OrderBy(l => l.LineNumber).ToArray();
+            ISalesOrderLine[] lines = LinesOf(stored);
             lines[0].Price = 9m;
             lines[1].Delete();
             Assert.AreEqual(BusinessObjectStatusEnumType.UpdateMode, stored.Status);
@@ -100,8 +108,7 @@ namespace BusinessPlatform.Test
 
             ISalesOrder again = Find(order.DocumentEntry, card);
             Assert.AreEqual("changed", again.Remarks);
-            Assert.AreEqual(1, again.SalesOrderLines.Count);
-            ISalesOrderLine line = again.SalesOrderLines.Single();
+            ISalesOrderLine line = LinesOf(again).Single();
             Assert.AreEqual(1, line.LineNumber);
             Assert.AreEqual(9m, line.Price);
             Assert.AreEqual(BOYesOrNo.No, again.Canceled);
