@@ -55,6 +55,8 @@ namespace BusinessPlatform.Test
                 Tuple.Create(EnumOperateSymbol.NOT_CONTAIN_START, "Price Not like @Price + '%'"),
                 Tuple.Create(EnumOperateSymbol.CONTAIN_END, "Price Like '%' + @Price"),
                 Tuple.Create(EnumOperateSymbol.NOT_CONTAIN_END, "Price Not like '%' + @Price"),
+                Tuple.Create(EnumOperateSymbol.BETWEEN, "Price Between @Price And @PriceEnd"),
+                Tuple.Create(EnumOperateSymbol.NOT_BETWEEN, "Price Not between @Price And @PriceEnd"),
                 Tuple.Create(EnumOperateSymbol.IS_NULL, "Price Is null"),
                 Tuple.Create(EnumOperateSymbol.NOT_NULL, "Price Is not null"),
             };

@@ -162,6 +162,31 @@ namespace BusinessPlatform.Test
         }
 
         [TestMethod]
+        public void BetweenFindsTheOrdersInRangeAndNotBetweenTheOthers()
+        {
+            string card = Guid.NewGuid().ToString("N").Substring(0, 20);
+            ISalesOrder[] orders = Enumerable.Range(0, 3).Select(i => NewOrder(card, 0)).ToArray();
+            foreach (ISalesOrder order in orders) Assert.IsTrue(new EntityParser().Save(order).ResultFlag);
+
+            foreach (var operation in new[] { EnumOperateSymbol.BETWEEN, EnumOperateSymbol.NOT_BETWEEN })
+            {
+                ICriteria criteria = new Criteria();
+                ICondition entry = criteria.Conditions.New();
+                entry.FieldName = "DocEntry";
+                entry.Operation = operation;
+                entry.ConditionValue = orders[0].DocumentEntry.ToString();
+                entry.ConditionValueEnd = orders[1].DocumentEntry.ToString();
+                ICondition cardCode = criteria.Conditions.New();
+                cardCode.FieldName = "CardCode";
+                cardCode.ConditionValue = card;
+                var result = new EntityParser().Search<ISalesOrder>(criteria);
+                Assert.IsTrue(result.ResultFlag, result.ResultMessage);
+                var expected = operation == EnumOperateSymbol.BETWEEN ? orders.Take(2) : orders.Skip(2);
+                CollectionAssert.AreEquivalent(expected.Select(o => o.DocumentEntry).ToArray(), result.BusinessObject.Select(o => o.DocumentEntry).ToArray());
+            }
+        }
+
+        [TestMethod]
         public void BusinessPartnerIsSavedWithItsPropertyLines()
         {
             string card = Guid.NewGuid().ToString("N").Substring(0, 20);

@@ -96,7 +96,7 @@ namespace BusinessPlatformTool.Test
         }
 
         [TestMethod]
-        public void GeneratedObjectAndFormFilesCompileBesideBusinessPlatform()
+        public void GeneratedObjectAndFormFilesCompileAndTheObjectReadsItsDefault()
         {
             string folder = Path.Combine(Path.GetTempPath(), "ToolTest" + Guid.NewGuid().ToString("N"));
             ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + typeof(ToolTest).Assembly.Location + "\" \"" + folder + "\"");
@@ -114,6 +114,12 @@ namespace BusinessPlatformTool.Test
             options.OutputAssembly = Path.Combine(folder, "Gen.dll");
             CompilerResults results = new CSharpCodeProvider().CompileAssemblyFromFile(options, files);
             Assert.AreEqual(0, results.Errors.Cast<CompilerError>().Count(e => !e.IsWarning), string.Join("\n", results.Errors.Cast<CompilerError>()));
+
+            object order = Activator.CreateInstance(results.CompiledAssembly.GetType("Gen.Ord.Ord"));
+            System.Reflection.PropertyInfo total = order.GetType().GetProperty("Total");
+            Assert.AreEqual(5m, total.GetValue(order));
+            total.SetValue(order, 4m);
+            Assert.AreEqual(4m, total.GetValue(order));
 
             string designer = File.ReadAllText(files.Single(f => f.EndsWith("OrdWinForm.Designer.cs")));
             StringAssert.Contains(designer, "private System.Windows.Forms.TextBox DocumentNumber;");

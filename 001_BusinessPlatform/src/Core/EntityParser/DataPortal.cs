@@ -159,12 +159,11 @@ namespace BusinessPlatform.Core.EntityParser
                     str = " Not like '%' + @" + FieldName;
                     break;
                 case EnumOperateSymbol.BETWEEN:
-                    // Both bounds use the same parameter name, so the one bound value fills both
-                    // places.
-                    str = " Between (@" + FieldName + ",@" + FieldName + ")";
+                    // The end value goes in its own parameter, the field name with "End" added.
+                    str = " Between @" + FieldName + " And @" + FieldName + "End";
                     break;
                 case EnumOperateSymbol.NOT_BETWEEN:
-                    str = " Not between (@" + FieldName + ",@" + FieldName + ")";
+                    str = " Not between @" + FieldName + " And @" + FieldName + "End";
                     break;
                 case EnumOperateSymbol.IS_NULL:
                     // No parameter appears in the SQL, yet GetSelectDbParameters still adds one
@@ -263,6 +262,8 @@ namespace BusinessPlatform.Core.EntityParser
                     // Conditions must name a mapped field, or Info is null and this line throws.
                     IPropertyInfo Info = _Properties.GetPropertyInfoByFieldName(Con.FieldName);
                     dbParameterList.Add(this.GetDbParameter(_db, Info.Name, Info.DbType, Con.ConditionValue));
+                    if (Con.Operation == EnumOperateSymbol.BETWEEN || Con.Operation == EnumOperateSymbol.NOT_BETWEEN)
+                        dbParameterList.Add(this.GetDbParameter(_db, Info.Name + "End", Info.DbType, Con.ConditionValueEnd));
                 }
             }
             return dbParameterList;

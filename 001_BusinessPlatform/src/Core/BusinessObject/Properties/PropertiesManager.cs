@@ -58,7 +58,9 @@ namespace BusinessPlatform.Core.BusinessObject.Properties
                         propertyInfo.DbType = p.DbType;
                         propertyInfo.IsPrimaryKey = p.IsPrimary;
                         propertyInfo.IsUnionKey = p.IsUnionKey;
-                        propertyInfo.PropertyValue = p.DefaultValue;
+                        // The default is held as the property's type; an enum property keeps its stored code.
+                        propertyInfo.PropertyValue = p.DefaultValue == null || item.PropertyType.IsEnum ? p.DefaultValue
+                            : Convert.ChangeType(p.DefaultValue, item.PropertyType, System.Globalization.CultureInfo.InvariantCulture);
                         _TableInfo.Fileds.Add(propertyInfo);
                     }
                 }
