@@ -161,16 +161,15 @@ namespace BusinessPlatformTool
                 string TextPath = Application.StartupPath + "\\T-SQLText\\";
                 string filestr = File.OpenText(TextPath + "CreateDatabase.txt").ReadToEnd();
                 // CreateDatabase.txt is a format template: {0} takes the database name and {1}
-                // takes the path. Any literal brace in the file must be doubled, or the format
-                // call throws.
-                filestr = string.Format(filestr, txtDatabaseName.Text, txtDatabasePath.Text);
-
+                // takes the path. It is split at its own "go" separators before each batch takes
+                // them, so a name or path holding "go" stays whole. Any literal brace in the file
+                // must be doubled, or the format call throws.
                 string[] strs = filestr.Split(new string[] { "go" }, StringSplitOptions.RemoveEmptyEntries);
                 // These batches run outside any transaction, so a failure part way through leaves
                 // the earlier batches applied.
                 foreach (string sql in strs)
                 {
-                    db.ExceuteNonQuery(sql);
+                    db.ExceuteNonQuery(string.Format(sql, txtDatabaseName.Text, txtDatabasePath.Text));
                 }
                 status.Items["statusText"].Text = "数据库创建 Successful！";
 
