@@ -43,20 +43,20 @@ namespace BusinessPlatform.Test
             StringAssert.EndsWith(Sql(DataPortalType.SELECT), "[LineTotal] FROM [SalesOrderLines] ");
             var expected = new[]
             {
-                Tuple.Create(EnumOperateSymbol.EQUAL, "Price = @Price"),
-                Tuple.Create(EnumOperateSymbol.GRATER_THAN, "Price > @Price"),
-                Tuple.Create(EnumOperateSymbol.LESS_THAN, "Price < @Price"),
-                Tuple.Create(EnumOperateSymbol.GRATER_EQUAL, "Price >= @Price"),
-                Tuple.Create(EnumOperateSymbol.LESS_EQUAL, "Price <= @Price"),
-                Tuple.Create(EnumOperateSymbol.NOT_EQUAL, "Price <> @Price"),
-                Tuple.Create(EnumOperateSymbol.CONTAIN, "Price Like '%' + @Price + '%'"),
-                Tuple.Create(EnumOperateSymbol.NOT_CONTAIN, "Price Not like '%' + @Price + '%'"),
-                Tuple.Create(EnumOperateSymbol.CONTAIN_START, "Price Like @Price + '%'"),
-                Tuple.Create(EnumOperateSymbol.NOT_CONTAIN_START, "Price Not like @Price + '%'"),
-                Tuple.Create(EnumOperateSymbol.CONTAIN_END, "Price Like '%' + @Price"),
-                Tuple.Create(EnumOperateSymbol.NOT_CONTAIN_END, "Price Not like '%' + @Price"),
-                Tuple.Create(EnumOperateSymbol.BETWEEN, "Price Between @Price And @PriceEnd"),
-                Tuple.Create(EnumOperateSymbol.NOT_BETWEEN, "Price Not between @Price And @PriceEnd"),
+                Tuple.Create(EnumOperateSymbol.EQUAL, "Price = @Price_1"),
+                Tuple.Create(EnumOperateSymbol.GRATER_THAN, "Price > @Price_1"),
+                Tuple.Create(EnumOperateSymbol.LESS_THAN, "Price < @Price_1"),
+                Tuple.Create(EnumOperateSymbol.GRATER_EQUAL, "Price >= @Price_1"),
+                Tuple.Create(EnumOperateSymbol.LESS_EQUAL, "Price <= @Price_1"),
+                Tuple.Create(EnumOperateSymbol.NOT_EQUAL, "Price <> @Price_1"),
+                Tuple.Create(EnumOperateSymbol.CONTAIN, "Price Like '%' + @Price_1 + '%'"),
+                Tuple.Create(EnumOperateSymbol.NOT_CONTAIN, "Price Not like '%' + @Price_1 + '%'"),
+                Tuple.Create(EnumOperateSymbol.CONTAIN_START, "Price Like @Price_1 + '%'"),
+                Tuple.Create(EnumOperateSymbol.NOT_CONTAIN_START, "Price Not like @Price_1 + '%'"),
+                Tuple.Create(EnumOperateSymbol.CONTAIN_END, "Price Like '%' + @Price_1"),
+                Tuple.Create(EnumOperateSymbol.NOT_CONTAIN_END, "Price Not like '%' + @Price_1"),
+                Tuple.Create(EnumOperateSymbol.BETWEEN, "Price Between @Price_1 And @Price_1End"),
+                Tuple.Create(EnumOperateSymbol.NOT_BETWEEN, "Price Not between @Price_1 And @Price_1End"),
                 Tuple.Create(EnumOperateSymbol.IS_NULL, "Price Is null"),
                 Tuple.Create(EnumOperateSymbol.NOT_NULL, "Price Is not null"),
             };
@@ -67,7 +67,7 @@ namespace BusinessPlatform.Test
                 c => { c.FieldName = "ItemCode"; c.Relationship = EnumRelationship.OR; c.BracketOpenNum = 1; },
                 c => { c.FieldName = "ItemName"; c.Operation = EnumOperateSymbol.CONTAIN; c.BracketCloseNum = 1; },
                 c => { c.FieldName = "LineNum"; });
-            StringAssert.EndsWith(sql, " Where (ItemCode = @ItemCode OR ItemName Like '%' + @ItemName + '%') AND LineNum = @LineNum");
+            StringAssert.EndsWith(sql, " Where (ItemCode = @ItemCode_1 OR ItemName Like '%' + @ItemName_2 + '%') AND LineNum = @LineNum_3");
         }
 
         [TestMethod]

@@ -61,5 +61,16 @@ namespace BusinessPlatform.Test
             // default behaviour of EndTranscation.
             db.EndTranscation();
         }
+
+        [TestMethod()]
+        public void DisposeRollsBackAndClosesTheConnection()
+        {
+            IDatabase db = DatabaseFactory.CreateDatabase();
+            db.BeginTransaction();
+            db.ExceuteNonQuery("Insert into SalesOrder (DocEntry, CardCode) values (-1, 'DisposeTest')");
+            db.Dispose();
+            Assert.AreEqual(System.Data.ConnectionState.Closed, ((Database)db).Connection.State);
+            Assert.AreEqual(0L, System.Convert.ToInt64(DatabaseFactory.CreateDatabase().ExceuteScalar("SELECT count(*) FROM SalesOrder WHERE CardCode = 'DisposeTest'")));
+        }
     }
 }

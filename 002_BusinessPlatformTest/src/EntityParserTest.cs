@@ -16,6 +16,11 @@ namespace BusinessPlatform.Test
     /// <summary>
     /// Saves and searches through EntityParser against the database, and reads back what was stored.
     /// </summary>
+    /// <summary>
+    /// An interface over ISalesOrder, exported before the SalesOrder class.
+    /// </summary>
+    public interface IApprovedSalesOrder : ISalesOrder { }
+
     [TestClass]
     public class EntityParserTest
     {
@@ -103,8 +108,14 @@ namespace BusinessPlatform.Test
             ISalesOrderLine[] lines = LinesOf(stored);
             lines[0].Price = 9m;
             lines[1].Delete();
+            Assert.AreEqual(BusinessObjectStatusEnumType.LogicalDeleteMode, lines[1].Status);
             Assert.AreEqual(BusinessObjectStatusEnumType.UpdateMode, stored.Status);
             Assert.IsTrue(parser.Save(stored).ResultFlag);
+            ISalesOrder dropped = NewOrder(card, 1);
+            dropped.Delete();
+            Assert.AreEqual(BusinessObjectStatusEnumType.PhysicalDeleteMode, dropped.Status);
+            Assert.IsTrue(parser.Save(dropped).ResultFlag);
+            Assert.AreEqual(1L, Convert.ToInt64(Scalar("SELECT count(*) FROM SalesOrder WHERE CardCode = '" + card + "'")));
 
             ISalesOrder again = Find(order.DocumentEntry, card);
             Assert.AreEqual("changed", again.Remarks);
@@ -184,6 +195,37 @@ namespace BusinessPlatform.Test
                 var expected = operation == EnumOperateSymbol.BETWEEN ? orders.Take(2) : orders.Skip(2);
                 CollectionAssert.AreEquivalent(expected.Select(o => o.DocumentEntry).ToArray(), result.BusinessObject.Select(o => o.DocumentEntry).ToArray());
             }
+        }
+
+        [TestMethod]
+        public void TwoConditionsOnOneFieldEachTakeTheirOwnValue()
+        {
+            string card = Guid.NewGuid().ToString("N").Substring(0, 20);
+            ISalesOrder[] orders = Enumerable.Range(0, 3).Select(i => NewOrder(card, 0)).ToArray();
+            foreach (ISalesOrder order in orders) Assert.IsTrue(new EntityParser().Save(order).ResultFlag);
+
+            ICriteria criteria = new Criteria();
+            foreach (var bound in new[] { Tuple.Create(EnumOperateSymbol.GRATER_THAN, orders[0]), Tuple.Create(EnumOperateSymbol.LESS_THAN, orders[2]) })
+            {
+                ICondition entry = criteria.Conditions.New();
+                entry.FieldName = "DocEntry";
+                entry.Operation = bound.Item1;
+                entry.ConditionValue = bound.Item2.DocumentEntry.ToString();
+            }
+            ICondition cardCode = criteria.Conditions.New();
+            cardCode.FieldName = "CardCode";
+            cardCode.ConditionValue = card;
+            var result = new EntityParser().Search<ISalesOrder>(criteria);
+            Assert.IsTrue(result.ResultFlag, result.ResultMessage);
+            Assert.AreEqual(orders[1].DocumentEntry, result.BusinessObject.Single().DocumentEntry);
+        }
+
+        [TestMethod]
+        public void FactoryCreatesTheClassNotAnInterfaceDerivedFromTheOneAskedFor()
+        {
+            IBusinessObjectFactory factory = new BusinessObjectFactory();
+            Assert.IsInstanceOfType(factory.CreateInstance(typeof(ISalesOrder)), typeof(SalesOrder.SalesOrder));
+            Assert.IsInstanceOfType(factory.CreateInstance<ISalesOrder>(), typeof(SalesOrder.SalesOrder));
         }
 
         [TestMethod]

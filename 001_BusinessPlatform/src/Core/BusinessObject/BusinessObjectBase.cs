@@ -117,12 +117,12 @@ namespace BusinessPlatform.Core.BusinessObject
         /// </summary>
         public void Delete()
         {
-            // A second Delete on a new object moves it from LogicalDeleteMode to
-            // PhysicalDeleteMode.
+            // A second Delete on a new object moves it from PhysicalDeleteMode to
+            // LogicalDeleteMode.
             if (_Status == BusinessObjectStatusEnumType.NewMode)
-                _Status = BusinessObjectStatusEnumType.LogicalDeleteMode;//显式删除，这个删除是标准的业务操作
-            else
                 _Status = BusinessObjectStatusEnumType.PhysicalDeleteMode;//隐式删除，这个删除不是用户的操作
+            else
+                _Status = BusinessObjectStatusEnumType.LogicalDeleteMode;//显式删除，这个删除是标准的业务操作
         }
         #endregion
 

@@ -29,10 +29,11 @@ namespace BusinessPlatform.Core.BusinessObject
                     Type[] interfaceList = atype.GetInterfaces();//得到该类型实现的接口集合
                     foreach (Type inter in interfaceList)
                     {
-                        if (inter.FullName == type.FullName)//如果实现该接口的类的父接口为参数类型
+                        if (!atype.IsAbstract && inter.FullName == type.FullName)//如果实现该接口的类的父接口为参数类型
                         {
-                            // The first type found wins; abstract types and types without a public
-                            // parameterless constructor fail here.
+                            // The first concrete class found wins; derived interfaces and abstract
+                            // classes are passed over. One without a public parameterless
+                            // constructor fails here.
                             return Activator.CreateInstance(atype);//实例化该类并返回
                         }
                     }
@@ -63,7 +64,7 @@ namespace BusinessPlatform.Core.BusinessObject
                     Type[] interfaceList = atype.GetInterfaces();//得到该类型实现的接口集合
                     foreach (Type inter in interfaceList)
                     {
-                        if (inter.FullName == type.FullName)//如果实现该接口的类的父接口为参数类型
+                        if (!atype.IsAbstract && inter.FullName == type.FullName)//如果实现该接口的类的父接口为参数类型
                         {
                             return (T)Activator.CreateInstance(atype);//实例化该类并返回
                         }

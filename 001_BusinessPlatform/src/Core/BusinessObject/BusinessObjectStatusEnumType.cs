@@ -18,11 +18,11 @@ namespace BusinessPlatform.Core.BusinessObject
         /// </summary>
         UpdateMode,
         /// <summary>
-        /// 删除 before it was ever stored
+        /// 删除 of a stored object
         /// </summary>
         LogicalDeleteMode,
         /// <summary>
-        /// 删除 of a stored object
+        /// 删除 before it was ever stored
         /// </summary>
         PhysicalDeleteMode,
     }

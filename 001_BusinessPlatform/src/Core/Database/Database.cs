@@ -352,6 +352,10 @@ namespace BusinessPlatform.Core.Database
         /// </summary>
         public void Dispose()
         {
+            // An unfinished transaction is rolled back and the connection closed.
+            this.EndTranscation(TransactionOptions.Rollback);
+            if (this.Connection != null)
+                this.CloseConnection();
             GC.Collect();
         }
         #endregion

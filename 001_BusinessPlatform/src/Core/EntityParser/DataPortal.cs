@@ -80,13 +80,13 @@ namespace BusinessPlatform.Core.EntityParser
                 conditionstr = "Where ";
                 foreach (ICondition con in cri.Conditions)
                 {
-                    strOperator = GetOperationFlag(con.Operation, con.FieldName);
+                    strOperator = GetOperationFlag(con.Operation, con.FieldName + "_" + conditonNumber);
                     for (int i = 1; i <= con.BracketOpenNum; i++)
                     {
                         conditionstr += "(";
                     }
-                    // Each value is bound as a parameter named after its field, so two conditions
-                    // on one field share one name.
+                    // Each value is bound as a parameter named after its field and the condition's
+                    // number, so two conditions on one field keep their own values.
                     conditionstr = conditionstr + con.FieldName + strOperator;
                     for (int i = 1; i <= con.BracketCloseNum; i++)
                     {
@@ -119,8 +119,8 @@ namespace BusinessPlatform.Core.EntityParser
             switch (OperationSymbol)
             {
                 case EnumOperateSymbol.EQUAL:
-                    // Parameter names mirror field names; GetSelectDbParameters must create
-                    // parameters with the same names.
+                    // Parameter names are the field name and the condition's number;
+                    // GetSelectDbParameters must create parameters with the same names.
                     str = " = @" + FieldName;
                     break;
                 case EnumOperateSymbol.GRATER_THAN:
@@ -255,15 +255,17 @@ namespace BusinessPlatform.Core.EntityParser
         private IList<DbParameter> GetSelectDbParameters()
         {
             List<DbParameter> dbParameterList = new List<DbParameter>();
+            int conditonNumber = 1;//条件数
             if (_cri != null)
             {
                 foreach (ICondition Con in _cri.Conditions)
                 {
                     // Conditions must name a mapped field, or Info is null and this line throws.
                     IPropertyInfo Info = _Properties.GetPropertyInfoByFieldName(Con.FieldName);
-                    dbParameterList.Add(this.GetDbParameter(_db, Info.Name, Info.DbType, Con.ConditionValue));
+                    string ParameterName = Info.Name + "_" + conditonNumber++;
+                    dbParameterList.Add(this.GetDbParameter(_db, ParameterName, Info.DbType, Con.ConditionValue));
                     if (Con.Operation == EnumOperateSymbol.BETWEEN || Con.Operation == EnumOperateSymbol.NOT_BETWEEN)
-                        dbParameterList.Add(this.GetDbParameter(_db, Info.Name + "End", Info.DbType, Con.ConditionValueEnd));
+                        dbParameterList.Add(this.GetDbParameter(_db, ParameterName + "End", Info.DbType, Con.ConditionValueEnd));
                 }
             }
             return dbParameterList;

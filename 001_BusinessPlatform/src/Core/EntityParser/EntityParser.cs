@@ -52,8 +52,8 @@ namespace BusinessPlatform.Core.EntityParser
         private void Store(IDatabase db, IBusinessObjectBase Entity, bool ParentDeleted, List<IBusinessObjectBase> saved)
         {
             BusinessObjectStatusEnumType status = Entity.Status;
-            if (ParentDeleted && status != BusinessObjectStatusEnumType.NewMode && status != BusinessObjectStatusEnumType.LogicalDeleteMode)
-                status = BusinessObjectStatusEnumType.PhysicalDeleteMode;
+            if (ParentDeleted && status != BusinessObjectStatusEnumType.NewMode && status != BusinessObjectStatusEnumType.PhysicalDeleteMode)
+                status = BusinessObjectStatusEnumType.LogicalDeleteMode;
             switch (status)
             {
                 case BusinessObjectStatusEnumType.NewMode:
@@ -66,16 +66,16 @@ namespace BusinessPlatform.Core.EntityParser
                     Execute(db, Entity, DataPortalType.DELETE);
                     Execute(db, Entity, DataPortalType.INSERT);
                     break;
-                case BusinessObjectStatusEnumType.PhysicalDeleteMode:
+                case BusinessObjectStatusEnumType.LogicalDeleteMode:
                     Execute(db, Entity, DataPortalType.DELETE);
                     break;
-                case BusinessObjectStatusEnumType.LogicalDeleteMode:
+                case BusinessObjectStatusEnumType.PhysicalDeleteMode:
                     return;
             }
             foreach (IBOChildren child in new BOParser(Entity).Children)
                 foreach (BusinessObjectBase line in child.Children)
-                    Store(db, line, status == BusinessObjectStatusEnumType.PhysicalDeleteMode, saved);
-            if (status != BusinessObjectStatusEnumType.PhysicalDeleteMode)
+                    Store(db, line, status == BusinessObjectStatusEnumType.LogicalDeleteMode, saved);
+            if (status != BusinessObjectStatusEnumType.LogicalDeleteMode)
                 saved.Add(Entity);
         }
 
