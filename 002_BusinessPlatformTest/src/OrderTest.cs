@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 
 using BusinessPlatform.Core.EntityParser;
@@ -73,13 +74,13 @@ namespace BusinessPlatform.Test
 
 
 			// DocTotal must match the line totals: 10 x 8000 + 15 x 8000 = 80000 + 120000 =
-			// 180000; changing a quantity or price means updating this figure.
-			SalesOrder.DocTotal = 180000;
+			// 200000; changing a quantity or price means updating this figure.
+			SalesOrder.DocTotal = 200000;
 
 
 			IResult Result = EP.Save(SalesOrder);
 			Assert.IsTrue(Result.ResultFlag);
-
+			Assert.AreEqual(SalesOrder.SalesOrderLines.Sum(Line => Line.LineTotal), SalesOrder.DocTotal);
 		}
 
 		private void NewTen()
@@ -160,7 +161,7 @@ namespace BusinessPlatform.Test
 
 				foreach (ISalesOrderLine SalesOrderLine in SalesOrder.SalesOrderLines)
 				{
-					SalesOrderLine.Remarks = "已修改："+DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+					SalesOrderLine.Remarks = "已修改："+DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 					SalesOrderLine.UpdateDate = DateTime.Now;
 					SalesOrderLine.Updator = 1;
 
@@ -239,9 +240,8 @@ namespace BusinessPlatform.Test
 				SalesOrderFormTest.BindUI(SalesOrder);
 
 				SalesOrderFormTest.Show();
-				// Application.Run starts a message loop with no main form, so the test blocks
-				// until the application is exited by other means.
-				Application.Run();
+				// The message loop runs until this form is closed.
+				Application.Run(SalesOrderFormTest);
 			}
 
 
@@ -271,7 +271,7 @@ namespace BusinessPlatform.Test
 				SalesOrderListFormTest.BindUI(R.BusinessObject);
 
 				SalesOrderListFormTest.Show();
-				Application.Run();
+				Application.Run(SalesOrderListFormTest);
 			}
 		}
 
@@ -302,6 +302,26 @@ namespace BusinessPlatform.Test
 		}
 
 		[TestMethod]
+		public void WinFormSalesOrderChecksItsFlags()
+		{
+			ISalesOrder SalesOrder = new SalesOrder.SalesOrder();
+			SalesOrder.Closed = Data.Enumerator.BOYesOrNo.No;
+			SalesOrder.DocDate = SalesOrder.CreateDate = SalesOrder.UpdateDate = DateTime.Now;
+
+			SalesOrderWinForm FormTest = new SalesOrderWinForm();
+			FormTest.BindUI(SalesOrder);
+			FormTest.Show();
+			CheckBox Canceled = (CheckBox)FormTest.Controls.Find("Canceled", true)[0];
+			CheckBox Closed = (CheckBox)FormTest.Controls.Find("Closed", true)[0];
+			Assert.IsTrue(Canceled.Checked);
+			Assert.IsFalse(Closed.Checked);
+			Closed.Checked = true;
+			Closed.DataBindings[0].WriteValue();
+			Assert.AreEqual(Data.Enumerator.BOYesOrNo.Yes, SalesOrder.Closed);
+			FormTest.Dispose();
+		}
+
+		[TestMethod]
 		public void WinFormSalesOrderTest()
 		{
 			ICriteria Criteria = new Criteria();
@@ -325,7 +345,7 @@ namespace BusinessPlatform.Test
 				FormTest.BindUI(SalesOrder);
 
 				FormTest.Show();
-				Application.Run();
+				Application.Run(FormTest);
 			}
 		}
 

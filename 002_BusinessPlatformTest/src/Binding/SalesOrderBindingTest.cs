@@ -25,7 +25,6 @@ namespace BusinessPlatform.Test.Binding
             DataGridView lines = new DataGridView { Dock = DockStyle.Fill, DataSource = this.bindingSource, DataMember = "SalesOrderLines" };
             this.Controls.Add(lines);
             this.Controls.Add(header);
-            this.FormClosing += (sender, e) => Application.Exit();
         }
 
         /// <summary>

@@ -16,7 +16,6 @@ namespace BusinessPlatform.Test.Binding
             this.Text = "SalesOrderListBindingTest";
             this.Size = new System.Drawing.Size(760, 480);
             this.Controls.Add(new DataGridView { Dock = DockStyle.Fill, DataSource = this.bindingSource });
-            this.FormClosing += (sender, e) => Application.Exit();
         }
 
         /// <summary>

@@ -333,7 +333,7 @@ namespace BusinessPlatform.Test.Binding
             // Canceled
             // 
             this.Canceled.AutoSize = true;
-            this.Canceled.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "Canceled", true));
+            this.Canceled.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.bindingSource, "Canceled", true));
             this.Canceled.Location = new System.Drawing.Point(24, 100);
             this.Canceled.Name = "Canceled";
             this.Canceled.TabIndex = 1;
@@ -343,7 +343,7 @@ namespace BusinessPlatform.Test.Binding
             // Closed
             // 
             this.Closed.AutoSize = true;
-            this.Closed.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "Closed", true));
+            this.Closed.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.bindingSource, "Closed", true));
             this.Closed.Location = new System.Drawing.Point(24, 127);
             this.Closed.Name = "Closed";
             this.Closed.TabIndex = 1;
@@ -434,7 +434,7 @@ namespace BusinessPlatform.Test.Binding
             // DocumentStatus
             // 
             this.DocumentStatus.AutoSize = true;
-            this.DocumentStatus.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "DocumentStatus", true));
+            this.DocumentStatus.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.bindingSource, "DocumentStatus", true));
             this.DocumentStatus.Location = new System.Drawing.Point(24, 289);
             this.DocumentStatus.Name = "DocumentStatus";
             this.DocumentStatus.TabIndex = 1;
@@ -508,7 +508,7 @@ namespace BusinessPlatform.Test.Binding
             // IsPartDelivery
             // 
             this.IsPartDelivery.AutoSize = true;
-            this.IsPartDelivery.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "IsPartDelivery", true));
+            this.IsPartDelivery.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.bindingSource, "IsPartDelivery", true));
             this.IsPartDelivery.Location = new System.Drawing.Point(24, 424);
             this.IsPartDelivery.Name = "IsPartDelivery";
             this.IsPartDelivery.TabIndex = 1;

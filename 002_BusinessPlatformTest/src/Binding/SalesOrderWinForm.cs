@@ -2,6 +2,7 @@ namespace BusinessPlatform.Test.Binding
 {
     using BusinessPlatform.Test.SalesOrder;
     using System.Windows.Forms;
+    using static BusinessPlatform.Data.Enumerator;
 
     /// <summary>
     /// 销售订单-窗体
@@ -14,6 +15,14 @@ namespace BusinessPlatform.Test.Binding
         public SalesOrderWinForm()
         {
             InitializeComponent();
+            // A box is checked for Yes, and for a closed document status.
+            foreach (CheckBox box in new[] { this.Canceled, this.Closed, this.IsPartDelivery })
+            {
+                box.DataBindings[0].Format += (sender, e) => e.Value = BOYesOrNo.Yes.Equals(e.Value);
+                box.DataBindings[0].Parse += (sender, e) => e.Value = (bool)e.Value ? BOYesOrNo.Yes : BOYesOrNo.No;
+            }
+            this.DocumentStatus.DataBindings[0].Format += (sender, e) => e.Value = BODocStatus.Close.Equals(e.Value);
+            this.DocumentStatus.DataBindings[0].Parse += (sender, e) => e.Value = (bool)e.Value ? BODocStatus.Close : BODocStatus.Open;
         }
 
         /// <summary>
@@ -31,8 +40,10 @@ namespace BusinessPlatform.Test.Binding
         /// </summary>
         private void SalesOrderWinForm_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
-            // Closing this window ends the whole application, not only this form.
-            Application.Exit();
+            // Closing this window ends the whole application, not only this form. Exit closes
+            // this form again, and that second closing does not call Exit once more.
+            if (e.CloseReason != CloseReason.ApplicationExitCall)
+                Application.Exit();
         }
     }
 }
