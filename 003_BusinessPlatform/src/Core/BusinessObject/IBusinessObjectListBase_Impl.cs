@@ -169,14 +169,23 @@ namespace BusinessPlatform.Core.BusinessObject
                 // caller's array is passed as is and filled in place.
                 if (targetArrayType != array.GetType())
                 {
-                    // The copy goes into a new array, so elements the target writes into it never
-                    // reach the caller's array.
+                    // The copy goes into a new array; the elements the target writes into it are
+                    // wrapped back into the caller's array below.
                     arrayArgument = BaseShadow.TransferArray((Array) array, targetArrayType, new BaseShadow.ElementConverter(BaseShadow.GetTargetObject));
                 }
             }
             arguments[0] = arrayArgument;
             arguments[1] = arrayIndex;
             base.m_privateObject.Invoke("CopyTo", typeArguments, arguments);
+            if (arrayArgument != array)
+            {
+                Array filled = (Array) arrayArgument;
+                for (int i = arrayIndex; i < array.Length; i++)
+                {
+                    object element = filled.GetValue(i);
+                    array[i] = element == null ? default(ChildType) : (ChildType) typeof(ChildType).GetMethod("AttachShadow").Invoke(null, new object[] { element });
+                }
+            }
         }
 
         [ShadowingAttribute("Remove@1")]
@@ -197,12 +206,18 @@ namespace BusinessPlatform.Core.BusinessObject
         public virtual IEnumerator<ChildType> GetEnumerator()
         {
             object enumerator = base.m_privateObject.Invoke("GetEnumerator", new Type[0], new object[0]);
-            Type enumType = typeof(IEnumerator<ChildType>);
-            // A shadow type is never an interface, so this test is false for
-            // IEnumerator<ChildType> and the raw enumerator is cast as it stands.
+            Type enumType = typeof(ChildType);
+            // With a shadow ChildType the real enumerator gives real objects, so each is wrapped
+            // in its shadow and the wrapped items are enumerated.
             if (enumType.IsSubclassOf(typeof(BaseShadow)))
             {
-                enumerator = enumType.GetMethod("AttachShadow").Invoke(null, new object[] { enumerator });
+                List<ChildType> items = new List<ChildType>();
+                IEnumerator real = (IEnumerator) enumerator;
+                while (real.MoveNext())
+                {
+                    items.Add(real.Current == null ? default(ChildType) : (ChildType) enumType.GetMethod("AttachShadow").Invoke(null, new object[] { real.Current }));
+                }
+                enumerator = items.GetEnumerator();
             }
             return (IEnumerator<ChildType>) enumerator;
         }

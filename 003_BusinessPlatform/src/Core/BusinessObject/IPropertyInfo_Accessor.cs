@@ -82,8 +82,11 @@ namespace BusinessPlatform.Core.BusinessObject
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("PropertyValue")]
         public virtual object PropertyValue
         {
-            // Only the setter is forwarded, so there is no override of the interface's
-            // PropertyValue getter here.
+            [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("get_PropertyValue@0")]
+            get
+            {
+                return ((object)(this.m_privateObject.Invoke("get_PropertyValue", new System.Type[0], new object[0])));
+            }
             [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("set_PropertyValue@1")]
             set
             {

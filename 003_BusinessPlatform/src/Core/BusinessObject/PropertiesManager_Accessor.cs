@@ -155,13 +155,14 @@ namespace BusinessPlatform.Core.BusinessObject
             }
         }
         
-        /// <summary>
-        /// Only the setter is shadowed; reading PropertyValue through this class does not compile,
-        /// although the interface it implements declares a getter.
-        /// </summary>
         [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("PropertyValue")]
         public object PropertyValue
         {
+            [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("get_PropertyValue@0")]
+            get
+            {
+                return ((object)(this.m_privateObject.Invoke("get_PropertyValue", new System.Type[0], new object[0])));
+            }
             [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("set_PropertyValue@1")]
             set
             {
