@@ -97,10 +97,10 @@ namespace Database
 
         public virtual void BeginTransaction()
         {
-            if (this.Connection == null)
+            // The connection is opened again if an earlier command closed it, so the transaction
+            // always starts on an open connection.
+            if (this.Connection == null || this.Connection.State == ConnectionState.Closed)
                 this.OpenConnection();
-            // A transaction starts only on an open connection; otherwise Transaction stays null
-            // and later commands run without one.
             if (Connection.State != ConnectionState.Closed)
                 _Transaction = Connection.BeginTransaction();
         }
@@ -156,8 +156,8 @@ namespace Database
 
         private DbCommand CreateDbCommand(string QueryText, IList<DbParameter> DbParameters)
         {
-            // Commands open a connection lazily on first use and reuse it after that.
-            if (this.Connection == null)
+            // Commands open a connection on first use, and again after it was closed.
+            if (this.Connection == null || this.Connection.State == ConnectionState.Closed)
                 this.OpenConnection();
             DbCommand cmd = dbProviderFactory.CreateCommand();
             cmd.Connection = this.Connection;
@@ -234,8 +234,10 @@ namespace Database
 
         public void Dispose()
         {
-            // Dispose only forces a garbage collection; it does not close the connection or end
-            // the transaction.
+            // An unfinished transaction is rolled back and the connection closed.
+            this.EndTranscation(TransactionOptions.Rollback);
+            if (this.Connection != null)
+                this.CloseConnection();
             GC.Collect();
         }
 
