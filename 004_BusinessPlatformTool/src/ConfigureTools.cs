@@ -112,7 +112,7 @@ namespace BusinessPlatformTool
         {
             try
             {
-                string filestr = File.OpenText(TextPath + "SystemTable.txt").ReadToEnd();
+                string filestr = File.ReadAllText(TextPath + "SystemTable.txt");
                 db.BeginTransaction();
                 // The script is cut at every occurrence of the lowercase text "go". The split is
                 // case-sensitive and not limited to lines of their own, so "go" may appear nowhere
@@ -159,7 +159,7 @@ namespace BusinessPlatformTool
             try
             {
                 string TextPath = Application.StartupPath + "\\T-SQLText\\";
-                string filestr = File.OpenText(TextPath + "CreateDatabase.txt").ReadToEnd();
+                string filestr = File.ReadAllText(TextPath + "CreateDatabase.txt");
                 // CreateDatabase.txt is a format template: {0} takes the database name and {1}
                 // takes the path. It is split at its own "go" separators before each batch takes
                 // them, so a name or path holding "go" stays whole. Any literal brace in the file

@@ -47,7 +47,7 @@ namespace BusinessPlatformTool.CodeFiles
         {
             string m_interfaceCode = string.Empty;
 
-            m_interfaceCode = File.OpenText(Path + "Interface.txt").ReadToEnd();
+            m_interfaceCode = File.ReadAllText(Path + "Interface.txt");
 
             m_interfaceCode = m_interfaceCode.Replace("%Namespace%", BusObj.NameSpace);
             m_interfaceCode = m_interfaceCode.Replace("%InterfaceDescription%", table.Description);
@@ -123,7 +123,7 @@ namespace BusinessPlatformTool.CodeFiles
         {
             string m_interfaceCode = string.Empty;
 
-            m_interfaceCode = File.OpenText(Path + "InterfaceLines.txt").ReadToEnd();
+            m_interfaceCode = File.ReadAllText(Path + "InterfaceLines.txt");
 
             m_interfaceCode = m_interfaceCode.Replace("%Namespace%", BusObj.NameSpace);
             m_interfaceCode = m_interfaceCode.Replace("%InterfaceDescription%", table.Description + "集合");
@@ -147,7 +147,7 @@ namespace BusinessPlatformTool.CodeFiles
         {
             string m_interfaceCode = string.Empty;
 
-            m_interfaceCode = File.OpenText(Path + "Class.txt").ReadToEnd();
+            m_interfaceCode = File.ReadAllText(Path + "Class.txt");
 
             m_interfaceCode = m_interfaceCode.Replace("%Namespace%", BusObj.NameSpace);
             m_interfaceCode = m_interfaceCode.Replace("%ClassDescription%", table.Description);
@@ -174,7 +174,7 @@ namespace BusinessPlatformTool.CodeFiles
                     .Replace("%PropertyName%", field.PropertyName)
                     .Replace("%FieldName%", field.Name)
                     .Replace("%DbType%", field.DbType.ToSystemType().ToString())
-                    .Replace("%DefaultValue%", string.IsNullOrWhiteSpace(field.DefaultValue) ? "" : (", DefaultValue = \"" + field.DefaultValue + "\""))
+                    .Replace("%DefaultValue%", string.IsNullOrWhiteSpace(field.DefaultValue) ? "" : (", DefaultValue = \"" + field.DefaultValue.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\""))
                     .Replace("%IsPrimary%", field.IsPrimaryKey ? ", IsPrimary = true" : "")
                     .Replace("%IsUnionKey%", field.IsUnionKey ? ", IsUnionKey = true" : "");
             }
@@ -255,7 +255,7 @@ namespace BusinessPlatformTool.CodeFiles
         {
             string m_interfaceCode = string.Empty;
 
-            m_interfaceCode = File.OpenText(Path + "ClassLines.txt").ReadToEnd();
+            m_interfaceCode = File.ReadAllText(Path + "ClassLines.txt");
 
             m_interfaceCode = m_interfaceCode.Replace("%Namespace%", BusObj.NameSpace);
             m_interfaceCode = m_interfaceCode.Replace("%ClassDescription%", table.Description + "集合");
@@ -340,7 +340,7 @@ namespace BusinessPlatformTool.CodeFiles
             string tsspath = System.Windows.Forms.Application.StartupPath + "\\Template\\CodeStructure\\Enum\\Enum.txt";
             //获取模版内容
             string tssText = string.Empty;
-            tssText = File.OpenText(tsspath).ReadToEnd();
+            tssText = File.ReadAllText(tsspath);
             // The namespace is fixed as "Data" to match the "Data.Enumerator." prefix that
             // GetPropertyType emits.
             tssText = tssText.Replace("%Namespace%", "Data");

@@ -64,8 +64,8 @@ namespace BusinessPlatformTool.CodeFiles
             IList<ITable> children = BusObj.Lines.GetChildTable();
             string formName = table.ClassName + "WinForm";
 
-            string formCode = File.OpenText(tsspath + "Form.txt").ReadToEnd();
-            string designerCode = File.OpenText(tsspath + "FormDesigner.txt").ReadToEnd();
+            string formCode = File.ReadAllText(tsspath + "Form.txt");
+            string designerCode = File.ReadAllText(tsspath + "FormDesigner.txt");
 
             designerCode = Expand(designerCode, "FieldDeclare", table.Lines, (text, field, i) =>
                 FillField(text, field).Replace("%ControlType%", GetControlType(field).ToString()));
