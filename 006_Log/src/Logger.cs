@@ -235,14 +235,20 @@ namespace Log
 
                     StreamWriter sw = new StreamWriter(Path + @"\" + FileName, true, Encoding.UTF8);
 
-                    sw.WriteLine(Message);
-                    sw.Flush();
-                    if (sw != null)
+                    try
                     {
+                        sw.WriteLine(Message);
                         sw.Flush();
-                        sw.Close();
-                        sw.Dispose();
-                        sw = null;
+                    }
+                    finally
+                    {
+                        // The file is closed also when the write throws, e.g. on a full disk.
+                        if (sw != null)
+                        {
+                            sw.Close();
+                            sw.Dispose();
+                            sw = null;
+                        }
                     }
                 }
             }
