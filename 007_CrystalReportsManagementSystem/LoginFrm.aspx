@@ -13,7 +13,7 @@
         </p>
         <p>
             <asp:Label ID="lblPassword" runat="server" AssociatedControlID="txtPassword" Text="密码" />
-            <asp:TextBox ID="txtPassword" runat="server" />
+            <asp:TextBox ID="txtPassword" runat="server" TextMode="Password" />
         </p>
         <asp:Button ID="btnLogin" runat="server" Text="登录" OnClick="btnLogin_Click" />
         <asp:Button ID="btnCancel" runat="server" Text="取消" OnClick="btnCancel_Click" />

@@ -16,8 +16,8 @@ namespace CrystalReportsManagementSystem
 
         protected void btnCancel_Click(object sender, EventArgs e)
         {
-            this.txtUserCode.Text = "manager";
-            this.txtPassword.Text = "manager";
+            this.txtUserCode.Text = string.Empty;
+            this.txtPassword.Text = string.Empty;
         }
 
         protected void btnLogin_Click(object sender, EventArgs e)

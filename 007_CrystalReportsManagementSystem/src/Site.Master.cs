@@ -55,7 +55,7 @@ namespace CrystalReportsManagementSystem
         protected void Menu1_MenuItemClick(object sender, MenuEventArgs e)
         {
 
-            Response.Redirect("CrystalReportsView.aspx?ReportFile=" + e.Item.Text);
+            Response.Redirect("CrystalReportsView.aspx?ReportFile=" + HttpUtility.UrlEncode(e.Item.Text));
         }
     }
 }
