@@ -149,7 +149,7 @@ namespace Log
 
                 myQueue.Status = Status;
 
-                myQueue.MessageQueue.Enqueue(Message.ToString());
+                myQueue.MessageQueue.Enqueue(Message);
 
                 // Once 1,560,000 messages pile up, an Open queue is closed and renamed with
                 // "_Out". The writer then flushes it, and the next message under the old name

@@ -118,7 +118,7 @@ namespace BusinessPlatform.Common
             {
                 if (Field.FieldType == typeof(T))
                     if ((Field.GetCustomAttributes(typeof(EnumValueAttribute), true)[0] as EnumValueAttribute).Value.ToString() == Value)
-                        return (T)Enum.Parse(typeof(T), Field.Name.ToString());
+                        return (T)Enum.Parse(typeof(T), Field.Name);
             }
             // No match returns default(T), the enum's zero value, not an error.
             return default(T);
@@ -145,8 +145,7 @@ namespace BusinessPlatform.Common
         /// <returns>相应的枚举类</returns>
         public static object GetEnum(Type EnumType, string Value)
         {
-            Type TypeName = EnumType;
-            FieldInfo[] FieldArr = TypeName.GetFields();
+            FieldInfo[] FieldArr = EnumType.GetFields();
             foreach (FieldInfo Field in FieldArr)
             {
                 if (Field.FieldType == EnumType)
@@ -155,7 +154,7 @@ namespace BusinessPlatform.Common
                     // Members with no attribute are skipped, unlike GetEnumValue<T>.
                     if (Values.Length > 0)
                         if (Values[0].Value.ToString() == Value)
-                            return Enum.Parse(EnumType, Field.Name.ToString(), false);
+                            return Enum.Parse(EnumType, Field.Name, false);
                 }
             }
             // Returns null when no attribute value matches.

@@ -21,7 +21,7 @@ namespace BusinessPlatform.Test.BusinessPartner
         public override IBusinessPartnerProperty New()
         {
             IBusinessPartnerProperty objItem = new BusinessPartnerProperty();
-            this.Add((IBusinessPartnerProperty)objItem);
+            this.Add(objItem);
             return objItem;
         }
     }

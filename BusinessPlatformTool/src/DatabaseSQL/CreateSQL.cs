@@ -7,10 +7,8 @@ namespace BusinessPlatformTool.DatabaseSQL {
 		public static IList<string> GetQueryString(IBusinessObject BusObj) {
 			IList<string> result = new List<string>();
 			string query = string.Empty;
-			IField tField;
 			IList<IField> PKeys, UKeys;
 			string PK;
-			IField uField;
 			//建表
 			foreach(ITable Table in BusObj.Lines) {
 				// Each table yields one CREATE TABLE script. The column list is built first, then
@@ -18,8 +16,7 @@ namespace BusinessPlatformTool.DatabaseSQL {
 				// parenthesis.
 				query = "CREATE TABLE [dbo].[{0}] (\r\n";
 				query = string.Format(query, Table.Name);
-				foreach(IField tf in Table.Lines) {
-					tField = tf;
+				foreach(IField tField in Table.Lines) {
 					// The template is appended and formatted at once, so table or column names
 					// containing braces would break the next string.Format call.
 					query += "[{0}] [{1}]{2} {3},\r\n";
@@ -36,14 +33,12 @@ namespace BusinessPlatformTool.DatabaseSQL {
 					query += "CONSTRAINT [PK_{0}] PRIMARY KEY CLUSTERED ({1}\r\n)\r\n";
 					PK = string.Empty;
 					if(PKeys.Count > 0) {
-						foreach(IField pf in PKeys) {
-							uField = pf;
-							PK += "\r\n[" + uField.Name + "] ASC,";
+						foreach(IField pField in PKeys) {
+							PK += "\r\n[" + pField.Name + "] ASC,";
 						}
 					}
 					if(UKeys.Count > 0) {
-						foreach(IField uf in UKeys) {
-							uField = uf;
+						foreach(IField uField in UKeys) {
 							PK += "\r\n[" + uField.Name + "] ASC,";
 						}
 					}
@@ -60,15 +55,14 @@ namespace BusinessPlatformTool.DatabaseSQL {
 				result.Add(query);
 				//建表默认值
 				query = "ALTER TABLE [dbo].[{0}] ADD  CONSTRAINT [DF_{0}_{1}]  DEFAULT ({2}) FOR [{1}]";
-				foreach(IField df in Table.Lines.GetDefaultValueFields()) {
-					uField = df;
+				foreach(IField dField in Table.Lines.GetDefaultValueFields()) {
 					decimal a;
 					// Numeric defaults are written unquoted. Any other value becomes an N'...'
 					// literal with its single quotes doubled.
-					if(decimal.TryParse(uField.DefaultValue, out a))
-						result.Add(string.Format(query,Table.Name,uField.Name,"(" + a.ToString() + ")"));
+					if(decimal.TryParse(dField.DefaultValue, out a))
+						result.Add(string.Format(query,Table.Name,dField.Name,"(" + a.ToString() + ")"));
 					else
-						result.Add(string.Format(query,Table.Name,uField.Name,"N'" + EscapeLiteral(uField.DefaultValue) + "'"));
+						result.Add(string.Format(query,Table.Name,dField.Name,"N'" + EscapeLiteral(dField.DefaultValue) + "'"));
 				}
 			}
 			query = "INSERT INTO [BusinessObject] (ObjectCode,ObjectName,AutoKey,IsLog,LogInst) VALUES (N'{0}',N'{1}',{2},N'{3}',{4})";

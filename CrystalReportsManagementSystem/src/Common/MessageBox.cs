@@ -15,7 +15,7 @@ namespace CrystalReportsManagementSystem.Common
 
         public static void Show(Page page, string msg)
         {
-            page.ClientScript.RegisterStartupScript(page.GetType(), "ajaxjs", string.Format("alert('{0}！')", (object)HttpUtility.JavaScriptStringEncode(msg)), true);
+            page.ClientScript.RegisterStartupScript(page.GetType(), "ajaxjs", string.Format("alert('{0}！')", HttpUtility.JavaScriptStringEncode(msg)), true);
         }
     }
 }

@@ -10,7 +10,7 @@ namespace IxdeLin.Menus
         /// </summary>
         public IMenu New()
         {
-            IMenu menu = new Menu() as IMenu;
+            IMenu menu = new Menu();
             this.Add(menu);
             return menu;
         }

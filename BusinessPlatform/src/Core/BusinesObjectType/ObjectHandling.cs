@@ -59,7 +59,7 @@ namespace BusinessPlatform.Core.BusinesObjectType
             BusinessObject.Properties.IPropertyInfo propertyInfo = null;
 
             //创建人
-            propertyInfo = (EntityObject as BusinessObject.IBusinessObjectProperties).PropertiesManager.GetPropertyInfoByPropertyName("Creator");
+            propertyInfo = EntityObject.PropertiesManager.GetPropertyInfoByPropertyName("Creator");
             // GetPropertyInfoByPropertyName uses First, so an entity without a Creator property
             // throws InvalidOperationException. -1 is stored when no creator was given.
             if (propertyInfo.PropertyValue == null)
@@ -78,7 +78,7 @@ namespace BusinessPlatform.Core.BusinesObjectType
                     var itemEO = item as IDataStructure;
                     itemEO.ObjectType = eo.ObjectType;
                     //创建人
-                    propertyInfo = ((BusinessObject.IBusinessObjectProperties)item).PropertiesManager.GetPropertyInfoByPropertyName("Creator");
+                    propertyInfo = item.PropertiesManager.GetPropertyInfoByPropertyName("Creator");
                     if (propertyInfo.PropertyValue == null)
                         itemEO.Creator = -1;
 
@@ -108,18 +108,18 @@ namespace BusinessPlatform.Core.BusinesObjectType
 
             BusinessObject.Properties.IPropertyInfo propertyInfo = null;
             //是否已经取消
-            propertyInfo = (EntityObject as BusinessObject.IBusinessObjectProperties).PropertiesManager.GetPropertyInfoByPropertyName("Canceled");
+            propertyInfo = EntityObject.PropertiesManager.GetPropertyInfoByPropertyName("Canceled");
             // Defaults apply only when the value is null, so values set before New are kept.
             if (propertyInfo.PropertyValue == null)
                 eo.Canceled = Enumerator.BOYesOrNo.No;
 
             //这份文档是否已经结账
-            propertyInfo = (EntityObject as BusinessObject.IBusinessObjectProperties).PropertiesManager.GetPropertyInfoByPropertyName("Closed");
+            propertyInfo = EntityObject.PropertiesManager.GetPropertyInfoByPropertyName("Closed");
             if (propertyInfo.PropertyValue == null)
                 eo.Closed = Enumerator.BOYesOrNo.No;
 
             //文档状态【开启|取消|结账】
-            propertyInfo = (EntityObject as BusinessObject.IBusinessObjectProperties).PropertiesManager.GetPropertyInfoByPropertyName("DocumentStatus");
+            propertyInfo = EntityObject.PropertiesManager.GetPropertyInfoByPropertyName("DocumentStatus");
             if (propertyInfo.PropertyValue == null)
                 eo.DocumentStatus = Enumerator.BODocStatus.Open;
 
@@ -139,17 +139,17 @@ namespace BusinessPlatform.Core.BusinesObjectType
                     itemEO.VisilbeOrder = index;
 
                     //是否已经取消
-                    propertyInfo = (item as BusinessObject.IBusinessObjectProperties).PropertiesManager.GetPropertyInfoByPropertyName("Canceled");
+                    propertyInfo = item.PropertiesManager.GetPropertyInfoByPropertyName("Canceled");
                     if (propertyInfo.PropertyValue == null)
                         itemEO.Canceled = Enumerator.BOYesOrNo.No;
 
                     //这份文档行是否已经结账
-                    propertyInfo = (item as BusinessObject.IBusinessObjectProperties).PropertiesManager.GetPropertyInfoByPropertyName("Closed");
+                    propertyInfo = item.PropertiesManager.GetPropertyInfoByPropertyName("Closed");
                     if (propertyInfo.PropertyValue == null)
                         itemEO.Closed = Enumerator.BOYesOrNo.No;
 
                     //文档行状态【开启|取消|结账】
-                    propertyInfo = (item as BusinessObject.IBusinessObjectProperties).PropertiesManager.GetPropertyInfoByPropertyName("LineStatus");
+                    propertyInfo = item.PropertiesManager.GetPropertyInfoByPropertyName("LineStatus");
                     if (propertyInfo.PropertyValue == null)
                         itemEO.LineStatus = Enumerator.BOLineStatus.Open;
                 }
@@ -167,13 +167,13 @@ namespace BusinessPlatform.Core.BusinesObjectType
 
             //高键值
             BusinessObject.Properties.IPropertyInfo propertyInfo = null;
-            propertyInfo = (EntityObject as BusinessObject.IBusinessObjectProperties).PropertiesManager.GetPrimaryPropertyInfo();
+            propertyInfo = EntityObject.PropertiesManager.GetPrimaryPropertyInfo();
             // The primary-key property is always overwritten with a new key, even if one was
             // already set. GetPrimaryPropertyInfo throws if no property is marked primary.
             propertyInfo.PropertyValue = GetObjectValue.GetUniqueKey(db, eo);
 
             //是否有效
-            propertyInfo = (EntityObject as BusinessObject.IBusinessObjectProperties).PropertiesManager.GetPropertyInfoByPropertyName("Activated");
+            propertyInfo = EntityObject.PropertiesManager.GetPropertyInfoByPropertyName("Activated");
             if (propertyInfo.PropertyValue == null)
                 eo.Activated = Enumerator.BOYesOrNo.Yes;
 

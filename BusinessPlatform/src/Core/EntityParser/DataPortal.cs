@@ -209,8 +209,7 @@ namespace BusinessPlatform.Core.EntityParser
             sqlArg = Prop.Name + " = @" + Prop.Name;
             foreach (IPropertyInfo field in _Properties.GetUnionPropertyInfo())
             {
-                Prop = field;
-                sqlArg += " And " + Prop.Name + " = @" + Prop.Name;
+                sqlArg += " And " + field.Name + " = @" + field.Name;
             }
             sql = string.Format(sql, this._Properties.TableInfo.TableName, sqlArg);
             return sql;
@@ -282,8 +281,7 @@ namespace BusinessPlatform.Core.EntityParser
             dbParameterList.Add(this.GetDbParameter(_db, prop.Name, prop.DbType, prop.PropertyValue));
             foreach (IPropertyInfo field in _Properties.GetUnionPropertyInfo())
             {
-                prop = field;
-                dbParameterList.Add(this.GetDbParameter(_db, prop.Name, prop.DbType, prop.PropertyValue));
+                dbParameterList.Add(this.GetDbParameter(_db, field.Name, field.DbType, field.PropertyValue));
             }
             return dbParameterList;
         }

@@ -20,9 +20,7 @@ namespace BusinessPlatform.Core.BusinessObject.BOParser
 
         public void Parser()
         {
-            // Assumes the entity also implements IBusinessObjectProperties; otherwise the cast
-            // gives null and this line throws.
-            IPropertiesManager CurrentProperties = (_BusinessObjectEntity as IBusinessObjectProperties).PropertiesManager;
+            IPropertiesManager CurrentProperties = _BusinessObjectEntity.PropertiesManager;
             //查找类型为BusinessObjectListBase的属性
             foreach (KeyValuePair<string,IPropertyInfo> kvp in CurrentProperties)
             {

@@ -78,8 +78,7 @@ namespace BusinessPlatform.Core.BusinessObject.Properties
             object[] attArry = item.GetCustomAttributes(typeof(PropertyMappingAttribute), true);
             foreach (var item2 in attArry)
             {
-                var attTemp = item2 as PropertyMappingAttribute;
-                return attTemp;
+                return item2 as PropertyMappingAttribute;
             }
             return null;
         }
