@@ -92,10 +92,10 @@ namespace BusinessPlatformTool
                     return;
                 }
 
-                FolderBrowserDialog openFileDialog = new FolderBrowserDialog();
+                FolderBrowserDialog folderDialog = new FolderBrowserDialog();
 
-                if (openFileDialog.ShowDialog() == DialogResult.OK)
-                    txtDatabasePath.Text = openFileDialog.SelectedPath;
+                if (folderDialog.ShowDialog() == DialogResult.OK)
+                    txtDatabasePath.Text = folderDialog.SelectedPath;
             }
             catch (System.Exception ex)
             {
@@ -286,12 +286,12 @@ namespace BusinessPlatformTool
 
                 // A new parser per click keeps the error handler from being subscribed more than
                 // once.
-                Parser.DataStructureParser CreateDB = new Parser.DataStructureParser();
-                CreateDB.ShowErrorMessageEvent += new BusinessPlatformTool.Parser.ShowErrorMessage(Parser_ShowErrorMessageEvent);
+                Parser.DataStructureParser parser = new Parser.DataStructureParser();
+                parser.ShowErrorMessageEvent += new BusinessPlatformTool.Parser.ShowErrorMessage(Parser_ShowErrorMessageEvent);
 
                 // When parsing fails, nothing is sent to the database.
-                if (!CreateDB.Parser(xmlDoc)) return;
-                IList<string> sqls = DatabaseSQL.CreateSQL.GetQueryString(CreateDB.BO);
+                if (!parser.Parser(xmlDoc)) return;
+                IList<string> sqls = DatabaseSQL.CreateSQL.GetQueryString(parser.BO);
 
                 // All generated statements share one transaction, so either every business table
                 // is created or none is.
@@ -345,16 +345,16 @@ namespace BusinessPlatformTool
                 if (xmlDoc == null)
                     return;
 
-                Parser.DataStructureParser CreateDB = new Parser.DataStructureParser();
-                CreateDB.ShowErrorMessageEvent += new BusinessPlatformTool.Parser.ShowErrorMessage(Parser_ShowErrorMessageEvent);
+                Parser.DataStructureParser parser = new Parser.DataStructureParser();
+                parser.ShowErrorMessageEvent += new BusinessPlatformTool.Parser.ShowErrorMessage(Parser_ShowErrorMessageEvent);
 
-                if (!CreateDB.Parser(xmlDoc)) return;
+                if (!parser.Parser(xmlDoc)) return;
 
                 // Enum files are written first, then the BO class files, into the same folder.
-                CreateCodeFiles.CreateEnum(CreateDB.DicValidDataType, txtLocation.Text);
+                CreateCodeFiles.CreateEnum(parser.DicValidDataType, txtLocation.Text);
 
                 //生成 BO的类文件
-                CreateCodeFiles.CreateFiles(CreateDB.BO, txtLocation.Text);
+                CreateCodeFiles.CreateFiles(parser.BO, txtLocation.Text);
             }
             catch (System.Exception ex)
             {
@@ -366,10 +366,10 @@ namespace BusinessPlatformTool
         {
             try
             {
-                FolderBrowserDialog openFileDialog = new FolderBrowserDialog();
+                FolderBrowserDialog folderDialog = new FolderBrowserDialog();
 
-                if (openFileDialog.ShowDialog() == DialogResult.OK)
-                    txtLocation.Text = openFileDialog.SelectedPath;
+                if (folderDialog.ShowDialog() == DialogResult.OK)
+                    txtLocation.Text = folderDialog.SelectedPath;
             }
             catch (System.Exception ex)
             {
@@ -392,12 +392,12 @@ namespace BusinessPlatformTool
                 if (xmlDoc == null)
                     return;
 
-                Parser.DataStructureParser CreateDB = new Parser.DataStructureParser();
-                CreateDB.ShowErrorMessageEvent += new BusinessPlatformTool.Parser.ShowErrorMessage(Parser_ShowErrorMessageEvent);
+                Parser.DataStructureParser parser = new Parser.DataStructureParser();
+                parser.ShowErrorMessageEvent += new BusinessPlatformTool.Parser.ShowErrorMessage(Parser_ShowErrorMessageEvent);
 
-                if (!CreateDB.Parser(xmlDoc)) return;
+                if (!parser.Parser(xmlDoc)) return;
 
-                CreateWinFormFiles.CreateFiles(CreateDB.BO, txtLocation.Text);
+                CreateWinFormFiles.CreateFiles(parser.BO, txtLocation.Text);
             }
             catch (System.Exception ex)
             {

@@ -145,21 +145,21 @@ namespace BusinessPlatformTool.CodeFiles
         /// </summary>
         private static void CreateClass(IBusinessObject BusObj, string NameSpacePath, string Path, ITable table)
         {
-            string m_interfaceCode = string.Empty;
+            string m_classCode = string.Empty;
 
-            m_interfaceCode = File.ReadAllText(Path + "Class.txt");
+            m_classCode = File.ReadAllText(Path + "Class.txt");
 
-            m_interfaceCode = m_interfaceCode.Replace("%Namespace%", BusObj.NameSpace);
-            m_interfaceCode = m_interfaceCode.Replace("%ClassDescription%", table.Description);
-            m_interfaceCode = m_interfaceCode.Replace("%ClassName%", table.ClassName);
-            m_interfaceCode = m_interfaceCode.Replace("%InterfaceName%", "I" + table.ClassName);
-            m_interfaceCode = m_interfaceCode.Replace("%BusinessObjectType%", "I" + table.Type);
-            m_interfaceCode = m_interfaceCode.Replace("%TableDescription%", table.Description);
-            m_interfaceCode = m_interfaceCode.Replace("%TableName%", table.Name);
+            m_classCode = m_classCode.Replace("%Namespace%", BusObj.NameSpace);
+            m_classCode = m_classCode.Replace("%ClassDescription%", table.Description);
+            m_classCode = m_classCode.Replace("%ClassName%", table.ClassName);
+            m_classCode = m_classCode.Replace("%InterfaceName%", "I" + table.ClassName);
+            m_classCode = m_classCode.Replace("%BusinessObjectType%", "I" + table.Type);
+            m_classCode = m_classCode.Replace("%TableDescription%", table.Description);
+            m_classCode = m_classCode.Replace("%TableName%", table.Name);
 
             System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex("<\\$Property\\$>(.*)<\\/\\$Property\\$>", System.Text.RegularExpressions.RegexOptions.ExplicitCapture | System.Text.RegularExpressions.RegexOptions.Singleline);
 
-            string proText = regex.Matches(m_interfaceCode)[0].Value;
+            string proText = regex.Matches(m_classCode)[0].Value;
             string temproText = proText;
 
             proText = proText.Replace("<$Property$>", "");
@@ -178,7 +178,7 @@ namespace BusinessPlatformTool.CodeFiles
                     .Replace("%IsPrimary%", field.IsPrimaryKey ? ", IsPrimary = true" : "")
                     .Replace("%IsUnionKey%", field.IsUnionKey ? ", IsUnionKey = true" : "");
             }
-            m_interfaceCode = m_interfaceCode.Replace(temproText, tss);
+            m_classCode = m_classCode.Replace(temproText, tss);
 
             // The Collection and Constrctor blocks go through the same primary-table test, so
             // fields and constructor setup stay in step.
@@ -186,7 +186,7 @@ namespace BusinessPlatformTool.CodeFiles
             {
                 regex = new System.Text.RegularExpressions.Regex("<\\$Collection\\$>(.*)<\\/\\$Collection\\$>", System.Text.RegularExpressions.RegexOptions.ExplicitCapture | System.Text.RegularExpressions.RegexOptions.Singleline);
 
-                proText = regex.Matches(m_interfaceCode)[0].Value;
+                proText = regex.Matches(m_classCode)[0].Value;
                 temproText = proText;
 
                 proText = proText.Replace("<$Collection$>", "");
@@ -199,21 +199,21 @@ namespace BusinessPlatformTool.CodeFiles
                         .Replace("%ChildVariablePrivate%", "_" + childTable.ClassName + "s")
                         .Replace("%ChildVariablePublic%", childTable.ClassName + "s");
                 }
-                m_interfaceCode = m_interfaceCode.Replace(temproText, tss);
+                m_classCode = m_classCode.Replace(temproText, tss);
             }
             else
             {
                 regex = new System.Text.RegularExpressions.Regex("<\\$Collection\\$>(.*)<\\/\\$Collection\\$>", System.Text.RegularExpressions.RegexOptions.ExplicitCapture | System.Text.RegularExpressions.RegexOptions.Singleline);
 
-                proText = regex.Matches(m_interfaceCode)[0].Value;
-                m_interfaceCode = m_interfaceCode.Replace(proText, "");
+                proText = regex.Matches(m_classCode)[0].Value;
+                m_classCode = m_classCode.Replace(proText, "");
             }
 
             if (BusObj.Lines.Count > 0 && table.IsPrimary)
             {
                 regex = new System.Text.RegularExpressions.Regex("<\\$Constrctor\\$>(.*)<\\/\\$Constrctor\\$>", System.Text.RegularExpressions.RegexOptions.ExplicitCapture | System.Text.RegularExpressions.RegexOptions.Singleline);
 
-                proText = regex.Matches(m_interfaceCode)[0].Value;
+                proText = regex.Matches(m_classCode)[0].Value;
                 temproText = proText;
 
                 proText = proText.Replace("<$Constrctor$>", "");
@@ -226,21 +226,21 @@ namespace BusinessPlatformTool.CodeFiles
                         .Replace("%ChildInterface%", "I" + childTable.ClassName + "s")
                         .Replace("%ChildVariablePublic%", childTable.ClassName + "s");
                 }
-                m_interfaceCode = m_interfaceCode.Replace(temproText, tss);
+                m_classCode = m_classCode.Replace(temproText, tss);
             }
             else
             {
                 regex = new System.Text.RegularExpressions.Regex("<\\$Constrctor\\$>(.*)<\\/\\$Constrctor\\$>", System.Text.RegularExpressions.RegexOptions.ExplicitCapture | System.Text.RegularExpressions.RegexOptions.Singleline);
 
-                proText = regex.Matches(m_interfaceCode)[0].Value;
-                m_interfaceCode = m_interfaceCode.Replace(proText, "");
+                proText = regex.Matches(m_classCode)[0].Value;
+                m_classCode = m_classCode.Replace(proText, "");
             }
 
             // The class file shares the table's ClassName; its interface is the same name with an
             // "I" prefix.
             StreamWriter sr = File.CreateText(NameSpacePath + "\\" + table.ClassName + ".cs");
 
-            sr.Write(m_interfaceCode);
+            sr.Write(m_classCode);
 
             sr.Flush();
             sr.Close();
@@ -253,21 +253,21 @@ namespace BusinessPlatformTool.CodeFiles
         /// </summary>
         private static void CreateCollectionClass(IBusinessObject BusObj, string NameSpacePath, string Path, ITable table)
         {
-            string m_interfaceCode = string.Empty;
+            string m_classCode = string.Empty;
 
-            m_interfaceCode = File.ReadAllText(Path + "ClassLines.txt");
+            m_classCode = File.ReadAllText(Path + "ClassLines.txt");
 
-            m_interfaceCode = m_interfaceCode.Replace("%Namespace%", BusObj.NameSpace);
-            m_interfaceCode = m_interfaceCode.Replace("%ClassDescription%", table.Description + "集合");
-            m_interfaceCode = m_interfaceCode.Replace("%ClassName%", table.ClassName + "s");
-            m_interfaceCode = m_interfaceCode.Replace("%ParentInterfaceName%", "I" + BusObj.Lines.GetPrimaryTable().ClassName);
-            m_interfaceCode = m_interfaceCode.Replace("%InterfaceName%", "I" + table.ClassName + "s");
-            m_interfaceCode = m_interfaceCode.Replace("%ChildInterfaceName%", "I" + table.ClassName);
-            m_interfaceCode = m_interfaceCode.Replace("%ChildClassName%", table.ClassName);
+            m_classCode = m_classCode.Replace("%Namespace%", BusObj.NameSpace);
+            m_classCode = m_classCode.Replace("%ClassDescription%", table.Description + "集合");
+            m_classCode = m_classCode.Replace("%ClassName%", table.ClassName + "s");
+            m_classCode = m_classCode.Replace("%ParentInterfaceName%", "I" + BusObj.Lines.GetPrimaryTable().ClassName);
+            m_classCode = m_classCode.Replace("%InterfaceName%", "I" + table.ClassName + "s");
+            m_classCode = m_classCode.Replace("%ChildInterfaceName%", "I" + table.ClassName);
+            m_classCode = m_classCode.Replace("%ChildClassName%", table.ClassName);
 
             StreamWriter sr = File.CreateText(NameSpacePath + "\\" + table.ClassName + "s.cs");
 
-            sr.Write(m_interfaceCode);
+            sr.Write(m_classCode);
 
             sr.Flush();
             sr.Close();
@@ -307,13 +307,13 @@ namespace BusinessPlatformTool.CodeFiles
         {
             IDictionary<string, int> sysenums = new Dictionary<string, int>();
 
-            Type x = typeof(BusinessPlatform.Data.Enumerator);
+            Type enumerator = typeof(BusinessPlatform.Data.Enumerator);
 
-            foreach (Type tsx in x.GetNestedTypes())
+            foreach (Type enumType in enumerator.GetNestedTypes())
             {
                 // Add throws on a repeated name, and GetEnumNames throws if a nested type is not
                 // an enum.
-                sysenums.Add(tsx.Name, tsx.GetEnumNames().Length);
+                sysenums.Add(enumType.Name, enumType.GetEnumNames().Length);
             }
             return sysenums;
         }

@@ -22,8 +22,8 @@ namespace BusinessPlatform.Core.Database
             // BusinessPlatform.Core.Database.X. Type.GetType with no assembly name searches only
             // this assembly and mscorlib.
             string Namespace = MethodBase.GetCurrentMethod().DeclaringType.Namespace;
-            string DbAssembly = ConnectionString.DbProviderClass;
-            iDatabase = (IDatabase)Activator.CreateInstance(Type.GetType(Namespace + "." + DbAssembly));
+            string DbClass = ConnectionString.DbProviderClass;
+            iDatabase = (IDatabase)Activator.CreateInstance(Type.GetType(Namespace + "." + DbClass));
             return iDatabase;
         }
         /// <summary>
@@ -34,9 +34,9 @@ namespace BusinessPlatform.Core.Database
         {
             IDatabase iDatabase = null;
             string Namespace = MethodBase.GetCurrentMethod().DeclaringType.Namespace;
-            string DbAssembly = ConnectionString.DbProviderClass;
+            string DbClass = ConnectionString.DbProviderClass;
             // The named class must have a public constructor that takes a single string.
-            iDatabase = (IDatabase)Activator.CreateInstance(Type.GetType(Namespace + "." + DbAssembly), new string[] { iConnectionString });
+            iDatabase = (IDatabase)Activator.CreateInstance(Type.GetType(Namespace + "." + DbClass), new string[] { iConnectionString });
             return iDatabase;
         }
         #endregion

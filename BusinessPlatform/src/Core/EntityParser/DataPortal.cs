@@ -111,9 +111,9 @@ namespace BusinessPlatform.Core.EntityParser
         /// 关系运算转换
         /// </summary>
         /// <param name="OperationSymbol">运算符</param>
-        /// <param name="FieldName">条件名称</param>
+        /// <param name="ParameterName">参数名称</param>
         /// <returns>SQL段</returns>
-        private string GetOperationFlag(EnumOperateSymbol OperationSymbol, string FieldName)
+        private string GetOperationFlag(EnumOperateSymbol OperationSymbol, string ParameterName)
         {
             string str = string.Empty;
             switch (OperationSymbol)
@@ -121,49 +121,49 @@ namespace BusinessPlatform.Core.EntityParser
                 case EnumOperateSymbol.EQUAL:
                     // Parameter names are the field name and the condition's number;
                     // GetSelectDbParameters must create parameters with the same names.
-                    str = " = @" + FieldName;
+                    str = " = @" + ParameterName;
                     break;
                 case EnumOperateSymbol.GRATER_THAN:
-                    str = " > @" + FieldName;
+                    str = " > @" + ParameterName;
                     break;
                 case EnumOperateSymbol.LESS_THAN:
-                    str = " < @" + FieldName;
+                    str = " < @" + ParameterName;
                     break;
                 case EnumOperateSymbol.GRATER_EQUAL:
-                    str = " >= @" + FieldName;
+                    str = " >= @" + ParameterName;
                     break;
                 case EnumOperateSymbol.LESS_EQUAL:
-                    str = " <= @" + FieldName;
+                    str = " <= @" + ParameterName;
                     break;
                 case EnumOperateSymbol.NOT_EQUAL:
-                    str = " <> @" + FieldName;
+                    str = " <> @" + ParameterName;
                     break;
                 case EnumOperateSymbol.CONTAIN:
                     // Wildcards are joined in SQL, so the parameter value holds plain text without
                     // percent signs.
-                    str = " Like '%' + @" + FieldName + " + '%'";
+                    str = " Like '%' + @" + ParameterName + " + '%'";
                     break;
                 case EnumOperateSymbol.NOT_CONTAIN:
-                    str = " Not like '%' + @" + FieldName + " + '%'";
+                    str = " Not like '%' + @" + ParameterName + " + '%'";
                     break;
                 case EnumOperateSymbol.CONTAIN_START:
-                    str = " Like @" + FieldName + " + '%'";
+                    str = " Like @" + ParameterName + " + '%'";
                     break;
                 case EnumOperateSymbol.NOT_CONTAIN_START:
-                    str = " Not like @" + FieldName + " + '%'";
+                    str = " Not like @" + ParameterName + " + '%'";
                     break;
                 case EnumOperateSymbol.CONTAIN_END:
-                    str = " Like '%' + @" + FieldName;
+                    str = " Like '%' + @" + ParameterName;
                     break;
                 case EnumOperateSymbol.NOT_CONTAIN_END:
-                    str = " Not like '%' + @" + FieldName;
+                    str = " Not like '%' + @" + ParameterName;
                     break;
                 case EnumOperateSymbol.BETWEEN:
-                    // The end value goes in its own parameter, the field name with "End" added.
-                    str = " Between @" + FieldName + " And @" + FieldName + "End";
+                    // The end value goes in its own parameter, this name with "End" added.
+                    str = " Between @" + ParameterName + " And @" + ParameterName + "End";
                     break;
                 case EnumOperateSymbol.NOT_BETWEEN:
-                    str = " Not between @" + FieldName + " And @" + FieldName + "End";
+                    str = " Not between @" + ParameterName + " And @" + ParameterName + "End";
                     break;
                 case EnumOperateSymbol.IS_NULL:
                     // No parameter appears in the SQL, yet GetSelectDbParameters still adds one
