@@ -14,13 +14,13 @@ using static BusinessPlatform.Data.Enumerator;
 namespace BusinessPlatform.Test
 {
     /// <summary>
-    /// Saves and searches through EntityParser against the database, and reads back what was stored.
-    /// </summary>
-    /// <summary>
     /// An interface over ISalesOrder, exported before the SalesOrder class.
     /// </summary>
     public interface IApprovedSalesOrder : ISalesOrder { }
 
+    /// <summary>
+    /// Saves and searches through EntityParser against the database, and reads back what was stored.
+    /// </summary>
     [TestClass]
     public class EntityParserTest
     {
